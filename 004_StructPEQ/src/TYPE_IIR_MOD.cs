@@ -23,5 +23,6 @@ namespace StructPEQ
         ALLPASS1 = 14,
         BT_LPF1 = 15,
         BT_HPF1 = 16,
+        E_IIR_MOD_PEAK = PEAKING,   // the name Form1's reset buttons use
     }
 }

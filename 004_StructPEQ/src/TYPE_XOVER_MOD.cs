@@ -17,5 +17,15 @@ namespace StructPEQ
         BESSEL18 = 8,
         BESSEL24 = 9,
         BUTTERWORTH6=10, 
+        // The names Form1.getXoverMode gives the cut combos' entries (index 0..6). They name no
+        // slope, and a cut point is one biquad, so each joins the family's 12 dB/oct member;
+        // LINK_RILEY and LR are both Linkwitz-Riley, THOMSON is Bessel's other name.
+        E_XOVER_MOD_BUTTERWORTH = BUTTERWORTH12,
+        E_XOVER_MOD_BESSEL = BESSEL12,
+        E_XOVER_MOD_LR = LINKWITZRILEY12,
+        E_XOVER_MOD_CHEBYSHEV = 11,
+        E_XOVER_MOD_LINK_RILEY = LINKWITZRILEY12,
+        E_XOVER_MOD_GAUSSIAN = 12,
+        E_XOVER_MOD_THOMSON = BESSEL12,
     }
 }

@@ -162,9 +162,10 @@ namespace KtvContrlV3
         /// <summary>
         /// Maps a cut-type combo index to the filter type, so the case order must match the items
         /// of every combo passed in. Any other index, including -1 when nothing is selected, falls
-        /// back to E_XOVER_MOD_LR, the same as index 2.
+        /// back to E_XOVER_MOD_LR, the same as index 2. Every caller stores the family in the
+        /// TYPE_IIR_MOD field of a cut point (OCT LPF/HPF), so it is returned as that type.
         /// </summary>
-        public TYPE_XOVER_MOD getXoverMode(int index)
+        public TYPE_IIR_MOD getXoverMode(int index)
         {
             TYPE_XOVER_MOD mode;
             switch(index)
@@ -194,7 +195,7 @@ namespace KtvContrlV3
                     mode = TYPE_XOVER_MOD.E_XOVER_MOD_LR;                
                     break;
             }
-            return mode;
+            return (TYPE_IIR_MOD)mode;
         }
 
         /// <summary>
