@@ -589,11 +589,11 @@ namespace MyEQ
                     numG.Value = 0;
                     EQ_Gain = 0;
                     slider.Value = 0;
-                    // The slider is disabled for low and high pass. The return skips the re-enable
-                    // below.
-                    slider.Enabled = false;
-                    return;
                 }
+                // The slider is disabled for low and high pass. The return skips the re-enable
+                // below.
+                slider.Enabled = false;
+                return;
             }
             
             // Peak and shelf types use the slider again.

@@ -23,5 +23,9 @@ namespace StructPEQ
         ALLPASS1 = 14,
         BT_LPF1 = 15,
         BT_HPF1 = 16,
+        // The names myEQ uses for peak, low pass and high pass.
+        PK = PEAKING,
+        LPF = LOWPASS,
+        HPF = HIGHPASS,
     }
 }
