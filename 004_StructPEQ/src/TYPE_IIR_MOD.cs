@@ -24,5 +24,9 @@ namespace StructPEQ
         BT_LPF1 = 15,
         BT_HPF1 = 16,
         E_IIR_MOD_PEAK = PEAKING,   // the name Form1's reset buttons use
+        // The names myEQ uses for peak, low pass and high pass.
+        PK = PEAKING,
+        LPF = LOWPASS,
+        HPF = HIGHPASS,
     }
 }
