@@ -908,6 +908,7 @@ namespace JT_DSP_UPGRADER {
 				sendedPacketCounter = 0;
 				sendedBytes = 0;
 				packetNumber = 0;
+				sendingBytes = 0;
 			}
 			
 			/// <summary>
