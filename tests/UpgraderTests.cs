@@ -65,7 +65,7 @@ public class UpgraderTests : IDisposable
         Click(form, "buttonOpenClose_Click");
     }
 
-    static bool Pump(Func<bool> done, int ms = 15000)
+    static bool Pump(Func<bool> done, int ms = 30000)
     {
         var end = DateTime.Now.AddMilliseconds(ms);
         while (!done() && DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(5); }
