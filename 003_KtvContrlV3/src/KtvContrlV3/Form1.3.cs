@@ -3,7 +3,7 @@ using System.Drawing;
 using DrawingColor = System.Drawing.Color;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Usb.HID;
+using UsbHid;
 using System.Net.NetworkInformation;
 
 namespace KtvContrlV3

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO.Ports;
 using System.Windows.Forms;
-using MyEQ_V2;
+using MyEQ;
 using StructPEQ;
 
 namespace KtvContrlV3
@@ -157,14 +157,14 @@ namespace KtvContrlV3
 		{
 			byte val = 0;
 			byte[] packet = new byte[1024];
-			while (spRcvBuf.Count != 0U && spRcvBuf.Read(ref val, 0U))
+			while (spRcvBuf.GetItemNumber() != 0U && spRcvBuf.Read(ref val, 0U))
 			{
 				if (val == 252)
 				{
 					// A start byte with fewer than 4 bytes behind it cannot hold a length yet, so
 					// the method returns without consuming anything and tries again on a later
 					// tick.
-					if (spRcvBuf.Count < 4U)
+					if (spRcvBuf.GetItemNumber() < 4U)
 					{
 						return false;
 					}
@@ -174,7 +174,7 @@ namespace KtvContrlV3
 					int packetLength = (int)packet[2] * 256 + (int)packet[3] + 7;
 					// If the whole frame has not arrived yet, the 252 stays in the buffer so the
 					// next call can finish the same packet.
-					if ((long)(ulong)spRcvBuf.Count < (long)packetLength)
+					if ((long)(ulong)spRcvBuf.GetItemNumber() < (long)packetLength)
 					{
 						return false;
 					}
@@ -188,7 +188,7 @@ namespace KtvContrlV3
 					else
 					{
 						packet = new byte[packetLength];
-						spRcvBuf.Get(packet, packetLength);
+						spRcvBuf.Get(packet, (uint)packetLength);
 						ushort receivedCrc = (ushort)((int)packet[packetLength - 3] * 256 + (int)packet[packetLength - 2]);
 						// The CRC covers the sequence byte, both length bytes and the payload,
 						// which is packetLength - 4 bytes starting at index 1. It leaves out the
@@ -516,7 +516,7 @@ namespace KtvContrlV3
 			sendCommData(packet, packet.Length);
 		}
 
-		private void sendUsbComm4Para(Form1.MyCMD1 cmd1, Form1.MyCMD2 cmd2, int dat1, int dat2)
+		private void sendComm4Byte(Form1.MyCMD1 cmd1, Form1.MyCMD2 cmd2, int dat1, int dat2)
 		{
 			byte[] bufCMD = new byte[]
 			{
@@ -528,7 +528,7 @@ namespace KtvContrlV3
 			sendCommData(bufCMD, bufCMD.Length);
 		}
 
-		private void sendUsbComm4Para(Form1.MyCMD1 cmd1, Form1.MyCMD2 cmd2, int dat1, double dat2)
+		private void sendComm4Byte(Form1.MyCMD1 cmd1, Form1.MyCMD2 cmd2, int dat1, double dat2)
 		{
 			byte[] bufCMD = new byte[]
 			{
@@ -892,7 +892,7 @@ namespace KtvContrlV3
 				statDelay++;
 				if (statDelay == 1)
 				{
-					sendUsbComm4Para(Form1.MyCMD1.SYSTEM_MAIN, Form1.MyCMD2.SYSTEM_PARAM_READ, 1, 0);
+					sendComm4Byte(Form1.MyCMD1.SYSTEM_MAIN, Form1.MyCMD2.SYSTEM_PARAM_READ, 1, 0);
 					frmConnect.displayConnectStatus("正在获取系统参数...");
 				}
 				else if (statDelay < 400)
@@ -928,7 +928,7 @@ namespace KtvContrlV3
 				statDelay++;
 				if (statDelay == 1)
 				{
-					sendUsbComm4Para(Form1.MyCMD1.SYSTEM_MAIN, Form1.MyCMD2.SYSTEM_PARAM_PWD_READ, 1, 0);
+					sendComm4Byte(Form1.MyCMD1.SYSTEM_MAIN, Form1.MyCMD2.SYSTEM_PARAM_PWD_READ, 1, 0);
 					frmConnect.displayConnectStatus("正在获取参数...");
 				}
 				else if (statDelay < 400)
@@ -964,7 +964,7 @@ namespace KtvContrlV3
 				statDelay++;
 				if (statDelay == 1)
 				{
-					sendUsbComm4Para(Form1.MyCMD1.SYSTEM_MAIN, Form1.MyCMD2.SYSTEM_CURRENT_VOL, 1, 0);
+					sendComm4Byte(Form1.MyCMD1.SYSTEM_MAIN, Form1.MyCMD2.SYSTEM_CURRENT_VOL, 1, 0);
 					frmConnect.displayConnectStatus("正在获取实时音量参数...");
 				}
 				else if (statDelay < 400)

@@ -7,7 +7,7 @@ using StructPEQ;
 using MyEQ;
 using EqualizerCurve;
 using StructUserData;
-using UsbHidOp;
+using UsbHid;
 
 namespace KtvContrlV3
 {

@@ -7,7 +7,7 @@ using System.Linq;
 using System.IO.Ports;
 using StructPEQ;
 using StructUserData;
-using UsbHidPort;
+using UsbHid;
 using MyEQ;
 using EqualizerCurve;
 
@@ -904,7 +904,7 @@ namespace KtvContrlV3
                     textLoadFilePath.Text = strLoadFileFullPath;
                     buttonDownLoad.Enabled = true;
 
-                    selModes selMode = new selModes();
+                    KtvContrlV3.selModes selMode = new KtvContrlV3.selModes();
                     // Snapshot of all 11 records as read from the file, taken before any selection
                     // overwrites downloadModeData.
                     StructUserData.StructUserDatas[] tmpOpenData = new StructUserData.StructUserDatas[11];

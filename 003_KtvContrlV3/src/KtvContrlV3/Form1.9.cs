@@ -4,8 +4,8 @@ using System.Text;
 using System.Windows.Forms;
 using System.IO.Ports;
 using MyEQ;
-using MyEqCurveV2;
-using MySlider;
+using EqualizerCurve;
+using MyMediaSlider;
 using UsbHid;
 
 
@@ -26,6 +26,9 @@ namespace KtvContrlV3
             CMD_SURR_OUT = 0X06,
             CMD_SW_OUT = 0X07,
             CMD_CEN_OUT = 0X08,
+            // The same commands under the names other files use
+            CMD_SYSTEM = CMD_MISC, SYSTEM_MAIN = CMD_MISC, SYSTEM_CMD = CMD_MISC,
+            CMD_EFFOUT = CMD_EFF,
         }
         /// <summary>
         /// 控制端命令2
@@ -94,6 +97,33 @@ namespace KtvContrlV3
             CMD_MAIN_OUT_MUTE = 0X38,
             CMD_MAIN_OUT_EQ = 0X39,
             CMD_MAIN_OUT_COMP = 0X3A,
+
+            // The same commands under the names other files use
+            SYN = CMD_MISC_CONNECT,
+            GET_SYSTEM_DATA = CMD_MISC_UPLOAD_SYS, SYSTEM_PARAM_READ = CMD_MISC_UPLOAD_SYS,
+            SET_GET_PWD = CMD_MISC_GET_PASSWORD, SYSTEM_PARAM_PWD_READ = CMD_MISC_GET_PASSWORD,
+            GET_REAL_VOLUME = CMD_MISC_CURR_VOLS, SYSTEM_CURRENT_VOL = CMD_MISC_CURR_VOLS,
+            SYSTEM_SELECT = CMD_MISC_MODE,
+            SYSTEM_MUSIC_VOL_SET = CMD_MISC_MUSIC_VOL, SYSTEM_MIC_VOL_SET = CMD_MISC_MIC_VOL,
+            CMD_SET_VOL_SEL = CMD_MISC_EFF_VOL, CMD_SET_INPUT_SEL = CMD_MISC_INPUT, CMD_SYS_MUTE = CMD_MISC_MUTE,
+            CMD_SYS_MUSIC_START = CMD_MISC_MUSIC_START, CMD_SYS_MUSIC_MAX = CMD_MISC_MUSIC_MAX,
+            CMD_SYS_MIC_START = CMD_MISC_MIC_START, CMD_SYS_MIC_MAX = CMD_MISC_MIC_MAX,
+            CMD_SYS_EFF_START = CMD_MISC_EFF_START, CMD_SYS_EFF_MAX = CMD_MISC_EFF_MAX,
+            CMD_SYS_MODE = CMD_MISC_MODE_START, CMD_SYS_FBK = CMD_MISC_FBK, CMD_SYS_STARTMODE = CMD_MISC_START_INIT_SW,
+            CMD_MUSIC_XOVER = CMD_MUSIC_EQ, CMD_MIC_XOVER = CMD_MIC_EQ,
+            CMD_EFFOUT_XOVER = CMD_EFF_EQ, CMD_EFF_XOVER_ONLY = CMD_EFF_EQ,
+            CMD_MUSIC_NOISEGATE = CMD_MUSIC_NOISE_GATE, CMD_MIC_NOISEGATE = CMD_MIC_NOISE_GATE,
+            CMD_EFF_ECHO_VOL = CMD_ECHO_VOL, CMD_EFF_ECHO_REP = CMD_ECHO_REPEAT, CMD_EFF_ECHO_PDLY = CMD_ECHO_PREDLY,
+            CMD_EFF_ECHO_LDLY = CMD_ECHO_LDLY, CMD_EFF_ECHO_RDLY = CMD_ECHO_RDLY,
+            CMD_EFF_REV_VOL = CMD_REV_VOL, CMD_EFF_REV_PDLY = CMD_REV_PREDLY,
+            CMD_EFF_REV_DECAY = CMD_REV_DECAY, CMD_EFF_REV_TIME = CMD_REV_TIME,
+        }
+        /// <summary>
+        /// EQ命令的子参数 (ADJ_HICUT: 高切)
+        /// </summary>
+        private enum EFFECT_XOVER_CMD : byte
+        {
+            EFFECT_XOVER_ONLY_HICUT = ADJ_HICUT,
         }
 
         #region global constant

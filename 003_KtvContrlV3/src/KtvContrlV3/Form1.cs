@@ -12,14 +12,6 @@ namespace KtvContrlV3
     /// </summary>
     public partial class Form1 : Form
     {
-        /// <summary>
-        /// Disconnected         - 未连接设备状态
-        /// UnderConnecting      - 查找设备中
-        /// ConnectedAndIdle     - 已连接设备
-        /// ConnectedNoneRespond - 已连接但设备无应答
-        /// </summary>
-        enum MyStatus { Disconnected, UnderConnecting, ConnectedAndIdle, ConnectedNoneRespond };
-
         private System.ComponentModel.IContainer components;
         private FlatTabControl.FlatTabControl myFlatTab;
         private System.Windows.Forms.TabPage tabPageSystem;
@@ -302,12 +294,11 @@ namespace KtvContrlV3
         private byte getUsbModeDataIndex;
         private byte setUsbModeDataIndex;
         private int statUsbDelay;
-        enum MyUsbStatus { availabeStatus, getModeDataStatus, setModeDataStatus };
         /// <summary>
         /// The USB exchange keeps its own state, separate from myStatus, and starts in
-        /// availabeStatus.
+        /// StatIdle.
         /// </summary>
-        private MyUsbStatus myUsbStatusAPP = MyUsbStatus.availabeStatus;
+        private MyUsbStatus myUsbStatusAPP = MyUsbStatus.StatIdle;
         /// <summary>
         /// HID_TX_MAX_NUM counts 62 of the 64 report bytes, which leaves 2 bytes outside that
         /// count.
@@ -483,13 +474,10 @@ namespace KtvContrlV3
         private byte[] buffOpenFile;
 
         /// <summary>
-        /// Enum for display status of the form
-        /// Disconnected         - 未连接设备状态
-        /// UnderConnecting      - 查找设备中
-        /// ConnectedAndIdle     - 已连接设备
+        /// Enum for display status of the form (MyStatus, Form1.9.cs); it starts idle.
         /// </summary>
         /// 
-        private MyStatus myStatus = MyStatus.Disconnected;
+        private MyStatus myStatus = MyStatus.idle;
         private bool bUsbError = false;
 
         protected override void Dispose(bool disposing)

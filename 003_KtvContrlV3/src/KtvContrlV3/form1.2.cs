@@ -2,13 +2,10 @@ using System;
 using System.Collections.Generic; // Needed for List<T>
 using System.Windows.Forms;
 using System.Drawing;
-using myLibrary;                                          // For User-Defined Dll
-using USB.HID;                                                // For USB.HID
-using MyUsbSetting;
-using EQ_Preset;
+using EqualizerCurve;                                       // For User-Defined Dll
+using UsbHid;                                                // For UsbHid
 using System.Text;
 using System.Media;
-using MyEfxThemeStyle;
 
 using MyMediaSlider;
 using MyEQ;
