@@ -27,5 +27,6 @@ namespace StructPEQ
         PK = PEAKING,
         LPF = LOWPASS,
         HPF = HIGHPASS,
+        E_IIR_MOD_PEAK = PEAKING,   // the name Form1's reset buttons use
     }
 }
