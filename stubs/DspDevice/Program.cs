@@ -3,7 +3,9 @@
 // (stubs/SerialPort, setting SERIAL_STANDIN). The first argument chooses which side of the device
 // it plays:
 //     DspDevice bootloader HOST:PORT IMAGE-FILE [--write-protected] [--abort-block N]
-// plays the boot loader that takes a firmware image from the upgrader (BootLoader.cs).
+// plays the boot loader that takes a firmware image from the upgrader (BootLoader.cs);
+//     DspDevice ktv --usb HOST:PORT --serial HOST:PORT ... [--mod FILE]
+// plays the KTV DSP device that the KTV window adjusts over USB and serial (KtvDevice.cs).
 namespace DspDevice
 {
     using System;
@@ -17,12 +19,15 @@ namespace DspDevice
             "usage: DspDevice bootloader HOST:PORT IMAGE-FILE [--write-protected] [--abort-block N]\n" +
             "  bootloader         the boot loader: takes a firmware image by YMODEM and writes it to IMAGE-FILE\n" +
             "  --write-protected  starts locked: the upgrader must unlock it (\"3\") first\n" +
-            "  --abort-block N    answers block N (0 = the name block) of the first transfer with CA CA";
+            "  --abort-block N    answers block N (0 = the name block) of the first transfer with CA CA\n" +
+            "usage: DspDevice ktv --usb HOST:PORT --serial HOST:PORT ... [--mod FILE]\n" +
+            "  ktv                the KTV DSP device, its records from FILE (.mod) or its defaults";
 
         public static int Main(string[] args)
         {
             try
             {
+                if (args.Length >= 1 && args[0] == "ktv") return KtvDevice.Run(args.Skip(1).ToArray());
                 if (args.Length >= 3 && args[0] == "bootloader")
                 {
                     var options = args.Skip(3).ToList();
