@@ -23,6 +23,7 @@ namespace KtvContrlV3
     public partial class Form1 : Form
     {
         bool bUsbStatusAPP = true;
+        bool bCmdFromUsb = false;   // cmdMisc answers the command over the link it came on
         List<byte> UsbRcvPacketBuff = new List<byte>();
         List<byte[]> listUsbRxPacket = new List<byte[]>();
         List<byte[]> listUsbWaitAckPackages = new List<byte[]>();
@@ -125,6 +126,7 @@ namespace KtvContrlV3
             this.systemData.musicMax = MAX_VOL;
             RefreshAllParameter(defUserData, this.systemData);   //刷新界面变量
             usbTickTimer.Enabled = true;
+            tickTimer.Enabled = true;
             mediaSliderMicVol.Value = 0;
             mediaSliderMusicVol.Value = 0;
             mediaSliderEffectVol.Value = 0;

@@ -481,7 +481,9 @@ namespace KtvContrlV3
 			listUsbReceivedCmdPackages.RemoveAt(0);
 			switch (cmd[5]) {
 				case (byte)MyCMD1.SYSTEM_CMD:
+					bCmdFromUsb = true;
 					cmdMisc(cmd);
+					bCmdFromUsb = false;
 					break;
 			}
 		}

@@ -428,6 +428,7 @@ namespace KtvContrlV3
 		/// </summary>
 		private void sendResponseData(byte[] bufAck, int count)
 		{
+			if (bCmdFromUsb) { sendUsbResponseData(bufAck, count); return; }
 			byte[] packet = new byte[count + 7];
 			if (commClosing)
 			{
