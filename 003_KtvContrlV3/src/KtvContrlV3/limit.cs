@@ -102,7 +102,7 @@ namespace KtvContrlV3
             this.MinimizeBox = false;
             this.Name = "limit";
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "开机限制";
             ((System.ComponentModel.ISupportInitialize)(this.numLimitTimes)).EndInit();
             this.ResumeLayout(false);

@@ -116,7 +116,7 @@ namespace KtvContrlV3
             this.MinimizeBox = false;
             this.Name = "modifyPassword";
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "修改密码";
             this.ResumeLayout(false);
             this.PerformLayout();

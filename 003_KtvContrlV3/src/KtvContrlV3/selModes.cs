@@ -131,7 +131,7 @@ namespace KtvContrlV3
             this.MinimizeBox = false;
             this.Name = "selModes";
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "选择模式";
             this.ResumeLayout(false);
         }
