@@ -87,6 +87,7 @@ namespace KtvContrlV3
 						}
 					} else {
 						statUsbDelay = 0;
+						checkUsbAckPackage(out _);	// passes the device's commands on to procUsbReceivedCmd
 					}
 					break;
 				// Unlike ResetModeData, this reads at most one frame per tick and gives up after
