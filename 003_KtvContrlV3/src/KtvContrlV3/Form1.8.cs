@@ -831,6 +831,7 @@ namespace KtvContrlV3
             {
                 buttonConnectOff.Enabled = false;
             }
+            buttonConnectOn.Enabled = true;
 
             myStatus = MyStatus.idle;
         }
