@@ -13,7 +13,6 @@ using StructPEQ;
 using Xunit;
 
 // The KTV window's jobs, through Form1 as Program builds it, and its dialogs' OK rules.
-[Collection("KTV window")]
 public class KtvWindowTests
 {
     const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
