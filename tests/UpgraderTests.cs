@@ -1,4 +1,5 @@
 extern alias upgrader;
+extern alias device;
 
 using System;
 using System.IO;
@@ -9,7 +10,7 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using DspDevice;
+using device::DspDevice;
 using upgrader::JT_DSP_UPGRADER;
 using Xunit;
 using SerialPort = upgrader::System.IO.Ports.SerialPort;
