@@ -103,11 +103,11 @@ public class KtvLinkTests : IDisposable
 
     static double Value(Form1 f, string slider) => Get<MyMediaSlider.MyMediaSlider>(f, slider).Value;
 
-    static void PumpUntil(Func<bool> done, int ms = 8000)
+    void PumpUntil(Func<bool> done, int ms = 8000)
     {
         for (var end = DateTime.Now.AddMilliseconds(ms); !done() && DateTime.Now < end; Thread.Sleep(5))
             Application.DoEvents();
-        Assert.True(done());
+        Assert.True(done(), "device said:\n" + string.Join("\n", log.Lines));
     }
 
     // Ticks a state machine by hand, as its timer would, for the waits that count ticks.
@@ -224,7 +224,9 @@ public class KtvLinkTests : IDisposable
         PumpUntil(() => log.Has("USB answer from the window: CMD1=1 CMD2=2 data: 01 1E"));
         Assert.Equal(30, Value(f, "mediaSliderMusicVol"));
         Call(f, "CloseHid");
-        Get<Form>(f, "frmConnect").Close();    // the user closes the connection window
+        var connecting = Get<Form>(f, "frmConnect");
+        connecting.Close();    // the user closes the connection window
+        PumpUntil(() => connecting.IsDisposed);
 
         Get<Button>(f, "buttonConnectOn").PerformClick();
         PumpUntil(() => Serial(f) == "keepConnect");
