@@ -21,7 +21,6 @@ using KtvDevice = device::DspDevice.KtvDevice;
 // The KTV window's links to the DSP device, USB and serial, through Form1 as Program builds it,
 // against the device's stand-in (stubs/DspDevice) started on free loopback ports; then the
 // framing rules the links rest on.
-[Collection("KTV window")]
 public class KtvLinkTests : IDisposable
 {
     const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
