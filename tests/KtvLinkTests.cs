@@ -222,6 +222,7 @@ public class KtvLinkTests : IDisposable
         dsp.SendCommand(new byte[] { 1, 2, 1, 30 });
         PumpUntil(() => log.Has("USB answer from the window: CMD1=1 CMD2=2 data: 01 1E"));
         Assert.Equal(30, Value(f, "mediaSliderMusicVol"));
+        PumpUntil(() => Get<System.Collections.Generic.List<byte[]>>(f, "listUsbWaitAckPackages").Count == 0);   // the answer waits for no ack
         Call(f, "CloseHid");
         var connecting = Get<Form>(f, "frmConnect");
         connecting.Close();    // the user closes the connection window

@@ -570,6 +570,7 @@ namespace KtvContrlV3
 			buf[i++] = (byte)(crc & 0xff);
 			buf[i] = 0xf7;
 			sendBuffData2Device(buf);
+			listUsbWaitAckPackages.Remove(buf);	// an answer waits for no ack
 		}
 		/// <summary>
 		/// 发送获取模式参数命令
