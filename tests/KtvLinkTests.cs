@@ -235,6 +235,7 @@ public class KtvLinkTests : IDisposable
         PumpUntil(() => log.Has("serial answer from the window: CMD1=1 CMD2=17 data: 01 00"));
         Assert.True(log.Has("serial answer from the window: CMD1=1 CMD2=6 data: 01 05"));
         Assert.Equal(5, Get<ComboBox>(f, "comboCurrentMode").SelectedIndex);
+        Assert.Equal(5.0, Get<TabPage>(f, "tabPageMusic").Controls.OfType<MyEQ.myEQ>().Single(b => b.Index == 2).EQ_Gain);
         Assert.False(Get<CheckBox>(f, "checkLock").Checked);
     }
 

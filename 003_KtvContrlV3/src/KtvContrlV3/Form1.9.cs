@@ -598,6 +598,7 @@ namespace KtvContrlV3
                             buf[8] = 0;
                         systemData.Mode = buf[8];
                         comboCurrentMode.SelectedIndex = buf[8];
+                        RefreshAllParameter(arrUserData[systemData.Mode], systemData);   // the tabs show the new mode
 
                         pTemp = new byte[4];
                         Array.Copy(buf, 5, pTemp, 0, 4);
