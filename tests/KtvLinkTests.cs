@@ -291,12 +291,11 @@ public class KtvLinkTests : IDisposable
     }
 
     [Fact]
-    public void AUsbFrameWithABadCrcIsDroppedAndAnAckClearsTheWaitingList()
+    public void ABadCrcIsDroppedAndAnAckClearsTheWaitingListOnEachLink()
     {
         f = new Form1();
-        var sent = UsbFrame(0x0105, 1, 21, 1, 2);
-        Get<System.Collections.Generic.List<byte[]>>(f, "listUsbWaitAckPackages").Add(sent);
-        var received = Get<System.Collections.Generic.List<byte[]>>(f, "listUsbReceivedPackages");
+        var list = (Func<string, System.Collections.Generic.List<byte[]>>)(name => Get<System.Collections.Generic.List<byte[]>>(f, name));
+        list("listUsbWaitAckPackages").Add(UsbFrame(0x0105, 1, 21, 1, 2));
         Action<byte[]> arrive = frame =>
         {
             // One report: report ID, length | 0x40 (last), index 0, the frame.
@@ -307,10 +306,25 @@ public class KtvLinkTests : IDisposable
         var bad = (byte[])ack.Clone();
         bad[6] ^= 1;
         arrive(bad);
-        Assert.Empty(received);
+        Assert.Empty(list("listUsbReceivedPackages"));
         arrive(ack);
-        Assert.Single(received);
+        Assert.Single(list("listUsbReceivedPackages"));
         Assert.True((bool)Call(f, "checkUsbAckPackage", new object[] { null }));
-        Assert.Empty(Get<System.Collections.Generic.List<byte[]>>(f, "listUsbWaitAckPackages"));
+        Assert.Empty(list("listUsbWaitAckPackages"));
+
+        // Serial: 0xFC, sequence, length (2), payload, CRC (2), 0xF7.
+        list("listSendedPackages").Add(new byte[] { 0xfc, 5, 0, 3, 1, 1, 18, 0, 0, 0xf7 });
+        var serialAck = new byte[] { 0xfc, 0x85, 0, 4, 0, 1, 1, 0x12, 0, 0, 0xf7 };
+        var crc = Crc(serialAck.Skip(1).Take(7).ToArray());
+        serialAck[8] = (byte)(crc >> 8);
+        serialAck[9] = (byte)crc;
+        var serialBad = (byte[])serialAck.Clone();
+        serialBad[7] ^= 1;
+        var ring = Get<object>(f, "spRcvBuf");
+        ring.GetType().GetMethod("Add", new[] { typeof(byte[]), typeof(int) }).Invoke(ring, new object[] { serialBad.Concat(serialAck).ToArray(), 22 });
+        Assert.True((bool)Call(f, "seekReceivedCmd"));
+        Assert.Equal(serialAck, list("listReceivedPackages").Single());
+        Assert.True((bool)Call(f, "checkAckPackage", new object[] { null }));
+        Assert.Empty(list("listSendedPackages"));
     }
 }
