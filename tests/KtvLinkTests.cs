@@ -55,6 +55,7 @@ public class KtvLinkTests : IDisposable
             Call(f, "CloseHid");
             Call(f, "CloseSerialPort");
             Get<Form>(f, "frmConnect")?.Close();
+            foreach (var shown in Application.OpenForms.OfType<Form1.myMsgShow>().ToList()) shown.Close();   // the messages that close themselves later
             f.Dispose();
         }
         dsp.Stop();
