@@ -203,6 +203,7 @@ public class KtvWindowTests
             WhenOpen("limit", d => Get<Button>(d, "buttonCancel").PerformClick());
             Get<Button>(f, "buttonModifyTimesLimit").PerformClick();
             Assert.Equal((ushort)7, Get<ushort>(Get<object>(f, "pwdData"), "limitTimes"));
+            foreach (var m in Application.OpenForms.OfType<Form1.myMsgShow>().ToList()) m.Close();   // the 'changed' messages
         }
     }
 
