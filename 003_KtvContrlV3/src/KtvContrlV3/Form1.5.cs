@@ -87,6 +87,7 @@ namespace KtvContrlV3
 						}
 					} else {
 						statUsbDelay = 0;
+						checkUsbAckPackage(out _);	// passes the device's commands on to procUsbReceivedCmd
 					}
 					break;
 				// Unlike ResetModeData, this reads at most one frame per tick and gives up after
@@ -481,7 +482,9 @@ namespace KtvContrlV3
 			listUsbReceivedCmdPackages.RemoveAt(0);
 			switch (cmd[5]) {
 				case (byte)MyCMD1.SYSTEM_CMD:
+					bCmdFromUsb = true;
 					cmdMisc(cmd);
+					bCmdFromUsb = false;
 					break;
 			}
 		}
@@ -567,6 +570,7 @@ namespace KtvContrlV3
 			buf[i++] = (byte)(crc & 0xff);
 			buf[i] = 0xf7;
 			sendBuffData2Device(buf);
+			listUsbWaitAckPackages.Remove(buf);	// an answer waits for no ack
 		}
 		/// <summary>
 		/// 发送获取模式参数命令
