@@ -23,17 +23,10 @@ namespace StructPEQ
         ALLPASS1 = 14,
         BT_LPF1 = 15,
         BT_HPF1 = 16,
-<<<<<<< HEAD
-        E_IIR_MOD_PEAK = PEAKING,   // the name Form1's reset buttons use
-=======
->>>>>>> issue-7
         // The names myEQ uses for peak, low pass and high pass.
         PK = PEAKING,
         LPF = LOWPASS,
         HPF = HIGHPASS,
-<<<<<<< HEAD
-=======
         E_IIR_MOD_PEAK = PEAKING,   // the name Form1's reset buttons use
->>>>>>> issue-7
     }
 }
