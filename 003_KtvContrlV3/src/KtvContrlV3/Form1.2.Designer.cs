@@ -637,7 +637,7 @@ namespace KtvContrlV3
             resources.ApplyResources(checkMusicPhase, "checkMusicPhase");
             checkMusicPhase.Name = "checkMusicPhase";
             checkMusicPhase.UseVisualStyleBackColor = true;
-            checkMusicPhase.CheckedChanged += new EventHandler(checkMusicEqBypass_CheckedChanged);
+            checkMusicPhase.CheckedChanged += new EventHandler(checkMusicPhase_CheckedChanged);
             groupBox1.Controls.Add(comboMusicHiCutMode);
             groupBox1.Controls.Add(numMusicHiCutFreq);
             groupBox1.Controls.Add(mySliderMusicHiCutFreq);

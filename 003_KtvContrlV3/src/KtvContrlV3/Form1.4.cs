@@ -280,6 +280,19 @@ namespace KtvContrlV3
             mediaSliderEcho_RchDelay.Value = p.EchorchDly;
             mediaSliderEcho_PreDelay.Value = p.EchopreDly;
             mediaSliderEcho_Repeat.Value = p.Echorep;
+            // The value labels are written by the sliders' handlers, which a slider that already
+            // holds its value does not raise (and ApplyResource has just put back the headings).
+            mediaSliderRevVol_ValueChanged(null, null);
+            mediaSliderRevPreDelay_ValueChanged(null, null);
+            mediaSliderRevDecay_ValueChanged(null, null);
+            mySliderRevTime1_ValueChanged(null, null);
+            mySliderRevTime2_ValueChanged(null, null);
+            mySliderRevTime3_ValueChanged(null, null);
+            mediaSliderEcho_Vol_ValueChanged(null, null);
+            mediaSliderEcho_LchDelay_ValueChanged(null, null);
+            mediaSliderEcho_RchDly_ValueChanged(null, null);
+            mediaSliderEcho_PreDly_ValueChanged(null, null);
+            mediaSliderEcho_Repeat_ValueChanged(null, null);
             mySliderEffLoCutFreq.Value = p.EffLoCutFreq;
             mySliderEffHiCutFreq.Value = p.EffHiCutFreq;
             comboEffLoCutMode.SelectedIndex = p.EffLoCutMode;

@@ -104,9 +104,8 @@ namespace KtvContrlV3
             pPEQ.G = Convert.ToInt16(My_PEQ.g * G_DIV);
             pPEQ.Q = Convert.ToUInt16(My_PEQ.q * Q_DIV);
             pPEQ.TYPE = My_PEQ.type;
-            // Bit 7 of OCT is the bypass flag (the curve handler reads it as OCT & 0x80). The UI
-            // supplies the low bits, and the stored bypass bit is kept, so editing a band never
-            // toggles its bypass.
+            // The UI supplies OCT with its bypass bit (0x40, as myEQ and the curve read it); bit 7
+            // of the stored band is kept.
             pPEQ.OCT = (byte)((My_PEQ.OCT) | (tmpData.EffEQ[e.Index].OCT & (byte)128));
 
             tmpData.EffEQ[e.Index] = pPEQ;
@@ -136,7 +135,7 @@ namespace KtvContrlV3
                         ((myEQ)tmp).EQ_Freq = e.EQ.f;
                         ((myEQ)tmp).EQ_Gain = e.EQ.g;
                         ((myEQ)tmp).EQ_Q = e.EQ.q;
-                        ((myEQ)tmp).Bypass = ((e.EQ.OCT & 0x80) == 0x80) ? true : false;
+                        ((myEQ)tmp).Bypass = ((e.EQ.OCT & 0x40) == 0x40) ? true : false;
                         ((myEQ)tmp).EqType = e.EQ.type;
                         ((myEQ)tmp).IsActive = true;
                         tmp.Refresh();

@@ -489,7 +489,7 @@ namespace KtvContrlV3
             this.mySliderEffHiCutFreq.TrackShadow = true;
             this.mySliderEffHiCutFreq.TrackShadowColor = System.Drawing.Color.Maroon;
             this.mySliderEffHiCutFreq.TrackStyle = MyMediaSlider.MyMediaSlider.TrackType.Normal;
-            this.mySliderEffHiCutFreq.Value = 22000;
+            this.mySliderEffHiCutFreq.Value = Q_DIV;
             this.mySliderEffHiCutFreq.ValueChanged += new MyMediaSlider.MyMediaSlider.ValueChangedDelegate(this.mediaSliderEffHiCut_ValueChanged);
             //
             // labelEchoHiCut

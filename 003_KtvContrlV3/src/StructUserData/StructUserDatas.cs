@@ -15,7 +15,7 @@ namespace StructUserData
         public UInt16 Q;
         //滤波器类型
         public StructPEQ.TYPE_IIR_MOD TYPE;
-        //OCT参数，bit7为直通标志
+        //OCT参数，bit6 (0x40) 为直通标志
         public byte OCT;
     }
 
