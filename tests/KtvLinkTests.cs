@@ -29,7 +29,7 @@ public class KtvLinkTests : IDisposable
     Form1 f;
 
     // What the device prints, one line a command.
-    class Log : TextWriter
+    internal class Log : TextWriter
     {
         public readonly ConcurrentQueue<string> Lines = new ConcurrentQueue<string>();
         public override Encoding Encoding => Encoding.UTF8;
@@ -73,7 +73,7 @@ public class KtvLinkTests : IDisposable
     }
 
     // A .mod file (11 modes, then the system data) whose values differ from the defaults.
-    static string Mod()
+    internal static string Mod()
     {
         var modes = new StructUserDatas[11];
         for (int i = 0; i < 11; i++)
@@ -96,12 +96,12 @@ public class KtvLinkTests : IDisposable
         return path;
     }
 
-    static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
+    internal static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
 
-    static object Call(object o, string name, params object[] args) =>
+    internal static object Call(object o, string name, params object[] args) =>
         o.GetType().GetMethods(Any).First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(o, args);
 
-    static double Value(Form1 f, string slider) => Get<MyMediaSlider.MyMediaSlider>(f, slider).Value;
+    internal static double Value(Form1 f, string slider) => Get<MyMediaSlider.MyMediaSlider>(f, slider).Value;
 
     void PumpUntil(Func<bool> done, int ms = 8000)
     {
