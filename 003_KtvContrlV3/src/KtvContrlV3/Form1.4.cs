@@ -162,6 +162,10 @@ namespace KtvContrlV3
             mediaSliderMusicMaxVol.Value = s.musicMax;
             mediaSliderMicMaxVol.Value = s.micMax;
             mediaSliderEffectMaxVol.Value = s.effMax;
+            // A slider set to the value it holds raises no ValueChanged, so its number box is set here too.
+            numTextMusicMaxVol.Value = s.musicMax;
+            numTextMicMaxVol.Value = s.micMax;
+            numTextEffectMaxVol.Value = s.effMax;
             mediaSliderMusicVol.Value = s.musicVol;
             mediaSliderMicVol.Value = s.micVol;
             mediaSliderEffectVol.Value = s.effVol;

@@ -1142,6 +1142,7 @@ namespace KtvContrlV3
 			if (this.mediaSliderMusicVol.Value != (double)vol)
 			{
 				this.mediaSliderMusicVol.Value = (double)vol;
+				vol = (int)this.numMusicVol.Value;	// the slider holds it under the maximum
 			}
 			if (this.systemData.musicVol != vol)
 			{

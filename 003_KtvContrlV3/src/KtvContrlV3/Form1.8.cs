@@ -594,8 +594,11 @@ namespace KtvContrlV3
         private void numTextMusicMaxVol_ValueChanged(object sender, EventArgs e)
         {
             int tmp = (int)numTextMusicMaxVol.Value;
-            systemData.musicMax = (byte)tmp;
-            sendUsbComm4Para(MyCMD1.CMD_SYSTEM, MyCMD2.CMD_SYS_MUSIC_MAX, 1, systemData.musicMax);
+            if (systemData.musicMax != tmp)
+            {
+                systemData.musicMax = (byte)tmp;
+                sendUsbComm4Para(MyCMD1.CMD_SYSTEM, MyCMD2.CMD_SYS_MUSIC_MAX, 1, systemData.musicMax);
+            }
 
             if (mediaSliderMusicMaxVol.Value != tmp)
                 mediaSliderMusicMaxVol.Value = tmp;

@@ -369,6 +369,17 @@ namespace KtvContrlV3
             }
         }
 
+        private void checkMainROutPhase_CheckedChanged(object sender, EventArgs e)
+        {
+            int isCheck = checkMainROutPhase.Checked ? 1 : 0;
+            if (arrUserData[systemData.Mode].MainROutPhase != isCheck)
+            {
+                gotoUserMode(arrUserData[systemData.Mode]);
+                arrUserData[systemData.Mode].MainROutPhase = (byte)isCheck;
+                sendUsbComm4Para(MyCMD1.CMD_MAIN_OUT, MyCMD2.CMD_MAIN_OUT_PHASE, 0x02, arrUserData[systemData.Mode].MainROutPhase);
+            }
+        }
+
         private void mediaSliderMainOutDelay_ValueChanged(object sender, EventArgs e)
         {
             String strTemp;

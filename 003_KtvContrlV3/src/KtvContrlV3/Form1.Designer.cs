@@ -695,7 +695,7 @@ namespace KtvContrlV3
             resources.ApplyResources(this.checkMainROutPhase, "checkMainROutPhase");
             this.checkMainROutPhase.Name = "checkMainROutPhase";
             this.checkMainROutPhase.UseVisualStyleBackColor = true;
-            this.checkMainROutPhase.CheckedChanged += new System.EventHandler(this.checkMainLOutPhase_CheckedChanged);
+            this.checkMainROutPhase.CheckedChanged += new System.EventHandler(this.checkMainROutPhase_CheckedChanged);
             // 
             // mediaSliderMainOutDelay
             // 
