@@ -24,12 +24,12 @@ using KtvDevice = device::DspDevice.KtvDevice;
 public class KtvLinkTests : IDisposable
 {
     const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
-    readonly Log log = new Log();
-    readonly KtvDevice dsp;
+    internal readonly Log log = new Log();
+    internal readonly KtvDevice dsp;
     Form1 f;
 
     // What the device prints, one line a command.
-    class Log : TextWriter
+    internal class Log : TextWriter
     {
         public readonly ConcurrentQueue<string> Lines = new ConcurrentQueue<string>();
         public override Encoding Encoding => Encoding.UTF8;
@@ -73,7 +73,7 @@ public class KtvLinkTests : IDisposable
     }
 
     // A .mod file (11 modes, then the system data) whose values differ from the defaults.
-    static string Mod()
+    internal static string Mod()
     {
         var modes = new StructUserDatas[11];
         for (int i = 0; i < 11; i++)
@@ -96,14 +96,14 @@ public class KtvLinkTests : IDisposable
         return path;
     }
 
-    static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
+    internal static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
 
-    static object Call(object o, string name, params object[] args) =>
+    internal static object Call(object o, string name, params object[] args) =>
         o.GetType().GetMethods(Any).First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(o, args);
 
-    static double Value(Form1 f, string slider) => Get<MyMediaSlider.MyMediaSlider>(f, slider).Value;
+    internal static double Value(Form1 f, string slider) => Get<MyMediaSlider.MyMediaSlider>(f, slider).Value;
 
-    void PumpUntil(Func<bool> done, int ms = 8000)
+    internal void PumpUntil(Func<bool> done, int ms = 8000)
     {
         for (var end = DateTime.Now.AddMilliseconds(ms); !done() && DateTime.Now < end; Thread.Sleep(5))
             Application.DoEvents();
@@ -117,7 +117,7 @@ public class KtvLinkTests : IDisposable
             Call(f, tick, null, EventArgs.Empty);
     }
 
-    Form1 Start()
+    internal Form1 Start()
     {
         f = new Form1();
         f.Show();   // Form1_Load
@@ -125,7 +125,7 @@ public class KtvLinkTests : IDisposable
         return f;
     }
 
-    string Usb(Form1 f) => Get<object>(f, "myUsbStatusAPP").ToString();
+    internal string Usb(Form1 f) => Get<object>(f, "myUsbStatusAPP").ToString();
     string Serial(Form1 f) => Get<object>(f, "myStatus").ToString();
     string ConnectStatus(Form1 f) => Get<Label>(Get<Form>(f, "frmConnect"), "labelStatus").Text;
 

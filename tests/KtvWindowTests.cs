@@ -40,7 +40,7 @@ public class KtvWindowTests
     }
 
     // Runs act on the first form of type name that opens (a modal dialog), from inside its loop.
-    static void WhenOpen(string name, Action<Form> act)
+    internal static void WhenOpen(string name, Action<Form> act)
     {
         var t = new System.Windows.Forms.Timer { Interval = 20 };
         t.Tick += (s, e) =>
