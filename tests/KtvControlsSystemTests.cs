@@ -281,7 +281,11 @@ public class KtvControlsSystemTests : IDisposable
     public void AModFileOfTheWrongSizeOrWithoutTheSignatureIsRefusedAndDownloadNeedsALink()
     {
         var f = link.Start();
-        var good = File.ReadAllBytes(KtvLinkTests.Mod());
+        string goodPath = KtvLinkTests.Mod();
+        KtvWindowTests.WhenOpen("selModes", d => d.Close());
+        ChooseFile(Get<OpenFileDialog>(f, "openFileDlg"), goodPath);
+        Click(f, "buttonLoadFile");
+        var good = File.ReadAllBytes(goodPath);
         int sig = (int)System.Runtime.InteropServices.Marshal.OffsetOf(typeof(StructUserDatas), "sig");
         string path = Path.Combine(Path.GetTempPath(), "ktvbad-" + Guid.NewGuid() + ".mod");
         foreach (var (bytes, message) in new[] {
@@ -294,6 +298,8 @@ public class KtvControlsSystemTests : IDisposable
             Click(f, "buttonLoadFile");
             Assert.Equal(message, said());
         }
+        // The file loaded before stays the one to download.
+        Assert.Equal(good.Take(11 * myConvert.getStructSize(new StructUserDatas())), Get<StructUserDatas[]>(f, "downloadModeData").SelectMany(Bytes));
         var notConnected = NextMessage();
         Click(f, "buttonDownLoad");
         Assert.Equal("Not connected!", notConnected());

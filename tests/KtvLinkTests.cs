@@ -215,13 +215,53 @@ public class KtvLinkTests : IDisposable
     }
 
     [Fact]
+    public void ASerialScanGoesOnPastAPortThatFailsToOpenAndHearsTheNext()
+    {
+        var f = Start();
+        Get<Button>(f, "buttonConnectOn").PerformClick();
+        Ticks(f, "tickTimer_Tick", 1);   // lists COM3 and COM4; then COM3 stops answering
+        Environment.SetEnvironmentVariable("SERIAL_STANDIN", "COM3=127.0.0.1:" + FreePort() + ",COM4=127.0.0.1:" + dsp.SerialEndPoints[1].Port);
+        PumpUntil(() => Serial(f) == "keepConnect");
+        ShowsTheDevicesRecords(f);
+    }
+
+    // A read of the connection that the device leaves unanswered: a mode read scans on to the next
+    // port, the system, password and volume reads say so once.
+    [Fact]
+    public void SerialReadsThatTimeOutSayItOnceAndAModeReadScansOn()
+    {
+        var f = Start();
+        Get<Button>(f, "buttonConnectOn").PerformClick();
+        PumpUntil(() => Serial(f) == "keepConnect");
+        dsp.Silent = true;
+        int boxes = 0;
+        var closer = new System.Windows.Forms.Timer { Interval = 20 };
+        closer.Tick += (s, e) =>
+        {
+            foreach (var d in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm" && x.Visible).ToList()) { boxes++; d.Close(); }
+        };
+        closer.Start();
+        var status = typeof(Form1).GetField("myStatus", Any);
+        foreach (var state in new[] { "getSystemData", "getPasswordData", "getRealVol", "getModeData" })
+        {
+            status.SetValue(f, Enum.Parse(status.FieldType, state));
+            typeof(Form1).GetField("statDelay", Any).SetValue(f, 0);
+            Ticks(f, "tickTimer_Tick", 450);
+        }
+        closer.Dispose();
+        Assert.Equal(3, boxes);
+        Assert.Equal("idle", Serial(f));
+        Assert.StartsWith("未发现设备", ConnectStatus(f));
+    }
+
+    [Fact]
     public void ACommandFromTheDeviceMovesTheControlAndIsAnsweredOverItsLink()
     {
         var f = Start();
         Get<Button>(f, "buttonConnect").PerformClick();
         PumpUntil(() => Usb(f) == "keepConnect");
         dsp.SendCommand(new byte[] { 1, 2, 1, 30 });
-        PumpUntil(() => log.Has("USB answer from the window: CMD1=1 CMD2=2 data: 01 1E"));
+        PumpUntil(() => log.Has("USB answer from the window: CMD1=1 CMD2=2 data: 01 1E (serial 1)"));   // the command's own serial
         Assert.Equal(30, Value(f, "mediaSliderMusicVol"));
         PumpUntil(() => Get<System.Collections.Generic.List<byte[]>>(f, "listUsbWaitAckPackages").Count == 0);   // the answer waits for no ack
         Call(f, "CloseHid");
@@ -233,8 +273,8 @@ public class KtvLinkTests : IDisposable
         PumpUntil(() => Serial(f) == "keepConnect");
         dsp.SendCommand(new byte[] { 1, 6, 1, 5 });
         dsp.SendCommand(new byte[] { 1, 17, 1, 0 });
-        PumpUntil(() => log.Has("serial answer from the window: CMD1=1 CMD2=17 data: 01 00"));
-        Assert.True(log.Has("serial answer from the window: CMD1=1 CMD2=6 data: 01 05"));
+        PumpUntil(() => log.Has("serial answer from the window: CMD1=1 CMD2=17 data: 01 00 (sequence 2)"));
+        Assert.True(log.Has("serial answer from the window: CMD1=1 CMD2=6 data: 01 05 (sequence 1)"));
         Assert.Equal(5, Get<ComboBox>(f, "comboCurrentMode").SelectedIndex);
         Assert.Equal(5.0, Get<TabPage>(f, "tabPageMusic").Controls.OfType<MyEQ.myEQ>().Single(b => b.Index == 2).EQ_Gain);
         Assert.False(Get<CheckBox>(f, "checkLock").Checked);
@@ -322,7 +362,8 @@ public class KtvLinkTests : IDisposable
         var serialBad = (byte[])serialAck.Clone();
         serialBad[7] ^= 1;
         var ring = Get<object>(f, "spRcvBuf");
-        ring.GetType().GetMethod("Add", new[] { typeof(byte[]), typeof(int) }).Invoke(ring, new object[] { serialBad.Concat(serialAck).ToArray(), 22 });
+        var noise = new byte[] { 0xfc, 0, 0xff, 0xff };   // a start byte whose length no frame has
+        ring.GetType().GetMethod("Add", new[] { typeof(byte[]), typeof(int) }).Invoke(ring, new object[] { noise.Concat(serialBad).Concat(serialAck).ToArray(), 26 });
         Assert.True((bool)Call(f, "seekReceivedCmd"));
         Assert.Equal(serialAck, list("listReceivedPackages").Single());
         Assert.True((bool)Call(f, "checkAckPackage", new object[] { null }));

@@ -32,5 +32,6 @@ public class XamConverterTests
         Assert.Throws<ArgumentException>(() => c.xamBytesToStruct(shortBytes));
         Assert.Throws<ArgumentException>(() => c.xamBytesToStruct(bytes, 2));
         Assert.Throws<ArgumentException>(() => c.xamBytesToStructB(bytes, 2));
+        Assert.Throws<ArgumentException>(() => c.xamBytesToStructB(shortBytes));
     }
 }

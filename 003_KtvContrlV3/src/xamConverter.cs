@@ -132,10 +132,11 @@ public class xamConverter
         struTest rValue = new struTest();
 
         int s = Marshal.SizeOf(rValue); //获取结构体的字节大小
+        // Short input would leave the rest of the block as whatever AllocHGlobal returned.
+        if (arr.Length < s)
+            throw new System.ArgumentException();
         IntPtr p_rValue = Marshal.AllocHGlobal(s); //定义缓冲区指针，并分配内存
 
-        // Short input copies only what it has; the rest of the block is whatever AllocHGlobal
-        // returned, not zeros.
         Marshal.Copy(arr, 0, p_rValue, Math.Min(arr.Length, s));
         rValue = (struTest)Marshal.PtrToStructure(p_rValue, rValue.GetType());
         Marshal.FreeHGlobal(p_rValue);

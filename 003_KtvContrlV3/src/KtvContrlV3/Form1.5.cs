@@ -168,7 +168,7 @@ namespace KtvContrlV3
 						while (listUsbReceivedPackages.Count > 0) {
 							byte[] rcBufCmd;
 							if (checkUsbAckPackage(out rcBufCmd)) {
-								if ((rcBufCmd[5] == 1) && (rcBufCmd[6] == 19) && (rcBufCmd[7] == getUsbModeDataIndex)) {
+								if ((rcBufCmd[5] == 1) && (rcBufCmd[6] == 19) && (rcBufCmd[7] == ((getUsbModeDataIndex == 11) ? 240 : getUsbModeDataIndex))) {
 									int s1 = StructUserData.myConvert.getStructSize(defaultUserData);
 									// The struct starts at byte 8, after CMD1, CMD2 and the mode
 									// number. A short frame is skipped so Array.Copy cannot run
@@ -477,7 +477,7 @@ namespace KtvContrlV3
 			byte[] cmd = listUsbReceivedCmdPackages[0];
 			ushort serial = (ushort)((cmd[1] << 8) | cmd[2]);
 			// The stored serial is the one sendUsbResponseData echoes back.
-			if (serial != ((commUsbReceivedSerialNumber + 1) & 0x7fff))
+			if (serial != commUsbReceivedSerialNumber)
 				commUsbReceivedSerialNumber = serial;
 			listUsbReceivedCmdPackages.RemoveAt(0);
 			switch (cmd[5]) {

@@ -70,8 +70,9 @@ namespace KtvContrlV3
 				comm.WriteBufferSize = 8192;
 				comm.ReadBufferSize = 8192;
 			}
-			// This adds another handler every time InitComm runs. scanPort calls InitComm at the
-			// start of each scan.
+			// scanPort calls InitComm at the start of each scan, so the handler is taken off
+			// before it is added: the port keeps one.
+			comm.DataReceived -= new SerialDataReceivedEventHandler(comm_DataReceived);
 			comm.DataReceived += new SerialDataReceivedEventHandler(comm_DataReceived);
 		}
 
@@ -139,10 +140,8 @@ namespace KtvContrlV3
 			}
 			catch
 			{
-				// After a failed Open the port object is replaced. Any settings from InitComm,
-				// such as NewLine, RTS, buffer sizes and the DataReceived handler, are not carried
-				// over to the new object.
-				comm = new SerialPort();
+				// A failed Open leaves the port closed. The same object, with the settings and the
+				// DataReceived handler from InitComm, is opened again later.
 				return false;
 			}
 			return true;
@@ -172,6 +171,13 @@ namespace KtvContrlV3
 					// Frame length is the payload length plus 7 bytes of framing. For example, a
 					// payload length of 0x00 0x03 gives 3 + 7 = 10 bytes from the 252 to the 247.
 					int packetLength = (int)packet[2] * 256 + (int)packet[3] + 7;
+					// A length past the 1024-byte packet buffer is no real frame: this 252 is
+					// dropped and the scan goes on.
+					if (packetLength > 1024)
+					{
+						spRcvBuf.Get(ref val);
+						continue;
+					}
 					// If the whole frame has not arrived yet, the 252 stays in the buffer so the
 					// next call can finish the same packet.
 					if ((long)(ulong)spRcvBuf.GetItemNumber() < (long)packetLength)
@@ -234,10 +240,9 @@ namespace KtvContrlV3
 						byte[] sentPacket = listSendedPackages[i];
 						if ((byte)((int)sentPacket[1] & 127) == (byte)((int)bufCmd[1] & 127))
 						{
-							// RemoveAt inside a forward loop shifts the next item into index i,
-							// and that item is then skipped. A second sent packet with the same
-							// sequence number would stay in the list.
-							listSendedPackages.RemoveAt(i);
+							// RemoveAt shifts the next item into index i, so i steps back to
+							// check it too.
+							listSendedPackages.RemoveAt(i--);
 						}
 					}
 				}
@@ -288,9 +293,9 @@ namespace KtvContrlV3
 				return;
 			}
 			byte[] package = listReceivedCmdPackages[0];
-			// Tracks the device's sequence number for sendResponseData. It is updated only when
-			// the number is not the expected next value.
-			if (package[1] != (byte)((int)(commReceivedSerialNumber + 1) & 127))
+			// Tracks the device's sequence number for sendResponseData, which echoes the number
+			// of the command it answers.
+			if (package[1] != commReceivedSerialNumber)
 			{
 				commReceivedSerialNumber = package[1];
 			}
@@ -316,12 +321,6 @@ namespace KtvContrlV3
 				break;
 			default:
 				break;
-			}
-			// This discards a second queued command without handling it, so at most one command
-			// per tick is processed.
-			if (listReceivedCmdPackages.Count > 0)
-			{
-				listReceivedCmdPackages.RemoveAt(0);
 			}
 		}
 
@@ -400,10 +399,9 @@ namespace KtvContrlV3
 				if (listSendedPackages.Count > 0 && packet[6] != 1)
 				{
 					byte[] lastPacket = listSendedPackages[listSendedPackages.Count - 1];
-					// GetHashCode on arrays is based on reference identity, not on content.
-					// Because packet is a new array, this test only matches in rare hash
-					// collisions.
-					if (lastPacket.GetHashCode() == packet.GetHashCode())
+					// Length and payload are compared, as checkUsbCmdPacket does for USB frames;
+					// the sequence number and CRC differ between otherwise equal frames.
+					if (checkUsbCmdPacket(ref lastPacket, ref packet))
 					{
 						return;
 					}
@@ -750,13 +748,13 @@ namespace KtvContrlV3
 				}
 				int delay;
 				// In keepConnect, a handshake reply with low nibble 2 resets statDelay. Without
-				// replies, a heartbeat goes out every 200 ticks, and statDelay is reset there too.
+				// replies, a heartbeat goes out at 200 ticks and again at 400; the port is closed at
+				// 500 and opened again at 600.
 				statDelay = (delay = statDelay + 1);
 				if (delay == 200)
 				{
 					checkResendCmd();
 					sendCommHandshake(18);
-					statDelay = 0;
 				}
 				else if (statDelay == 400)
 				{
@@ -857,7 +855,7 @@ namespace KtvContrlV3
 						byte[] ackPacket;
 						if (checkAckPackage(out ackPacket))
 						{
-							if (ackPacket[5] == 1 && ackPacket[6] == 19 && ackPacket[7] == getModeDataIndex)
+							if (ackPacket[5] == 1 && ackPacket[6] == 19 && ackPacket[7] == ((getModeDataIndex == 11) ? 240 : getModeDataIndex))
 							{
 								int structSize = StructUserData.myConvert.getStructSize(defUserData);
 								byte[] modeBytes = new byte[structSize];
@@ -886,7 +884,9 @@ namespace KtvContrlV3
 				}
 				else
 				{
+					// No answer in time: the scan goes on with the next port.
 					gotoScanNextPort(ref scanPortIndexer);
+					myStatus = Form1.MyStatus.scanPort;
 				}
 				break;
 			case Form1.MyStatus.getSystemData:
@@ -916,11 +916,11 @@ namespace KtvContrlV3
 						}
 					}
 				}
-				else if (radioButtonEN.Checked)
+				else if (statDelay == 400 && radioButtonEN.Checked)
 				{
 					MessageBox.Show("Get system parameter timeout error.", "Notice");
 				}
-				else
+				else if (statDelay == 400)
 				{
 					MessageBox.Show("获取系统参数超时出错");
 				}
@@ -952,11 +952,11 @@ namespace KtvContrlV3
 						}
 					}
 				}
-				else if (radioButtonEN.Checked)
+				else if (statDelay == 400 && radioButtonEN.Checked)
 				{
 					MessageBox.Show("Get parameter timeout error.", "Notice");
 				}
-				else
+				else if (statDelay == 400)
 				{
 					MessageBox.Show("获取参数超时出错");
 				}
@@ -987,7 +987,7 @@ namespace KtvContrlV3
 						}
 					}
 				}
-				else
+				else if (statDelay == 400)
 				{
 					MessageBox.Show("获取当前音量值超时出错");
 				}

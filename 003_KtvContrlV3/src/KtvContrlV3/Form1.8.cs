@@ -883,12 +883,12 @@ namespace KtvContrlV3
                         SystemDataBuffer[i] = fileData[i + UserData1Buffer.Length];
                     }
 
-                    myConvert.copyBytesToStructs(ref downloadModeData, UserData1Buffer, 11);
-                    myConvert.copyBytesToStruct(ref downloadSystemData, SystemDataBuffer);
+                    StructUserData.StructUserDatas[] fileModeData = new StructUserData.StructUserDatas[11];
+                    myConvert.copyBytesToStructs(ref fileModeData, UserData1Buffer, 11);
 
                     // Every one of the 11 records must carry this signature. One bad record
                     // rejects the whole file before any state, path text or button is changed.
-                    foreach (StructUserData.StructUserDatas tmp in downloadModeData)
+                    foreach (StructUserData.StructUserDatas tmp in fileModeData)
                     {
                         if (tmp.sig != 0x81125730)
                         {
@@ -903,6 +903,8 @@ namespace KtvContrlV3
                             return;
                         }
                     }
+                    downloadModeData = fileModeData;
+                    myConvert.copyBytesToStruct(ref downloadSystemData, SystemDataBuffer);
 
                     textLoadFilePath.Text = strLoadFileFullPath;
                     buttonDownLoad.Enabled = true;
