@@ -56,6 +56,7 @@ public class MyCircularQueueTests
         Assert.True(q.Read(ref buf, 0, 3));
         Assert.Equal(new byte[] { 10, 20, 30 }, buf);
         Assert.False(q.Read(ref buf, 0, 4));
+        Assert.False(q.Read(ref buf, 1, 3));
         Assert.Equal(3u, q.GetItemNumber());
 
         q.Clear();

@@ -40,11 +40,11 @@ public class UpgraderTests : IDisposable
     string In(string name) => Path.Combine(dir, name);
 
     // A boot loader on a free loopback port named COM3; COM4 leads nowhere.
-    void StartDevice(bool writeProtected = false, int abortBlock = -1)
+    void StartDevice(bool writeProtected = false, int abortBlock = -1, int noiseBlock = -1)
     {
         device = new TcpListener(IPAddress.Loopback, 0);
         device.Start();
-        var loader = new BootLoader(In("received.bin"), writeProtected, abortBlock);
+        var loader = new BootLoader(In("received.bin"), writeProtected, abortBlock, noiseBlock);
         new Thread(() => loader.Serve(device)) { IsBackground = true }.Start();
         Environment.SetEnvironmentVariable("SERIAL_STANDIN",
             "COM3=127.0.0.1:" + ((IPEndPoint)device.LocalEndpoint).Port + ",COM4=127.0.0.1:" + FreePort());
@@ -130,9 +130,11 @@ public class UpgraderTests : IDisposable
         Assert.Equal(new[] { "COM3", "COM4" }, ports.Items.Cast<string>());
         Assert.Equal("115200", Get<ComboBox>(form, "comboBaudrate").Text);
 
+        Get<ComboBox>(form, "comboBaudrate").SelectedItem = "9600";
         Environment.SetEnvironmentVariable("SERIAL_STANDIN", "COM9=127.0.0.1:1," + Environment.GetEnvironmentVariable("SERIAL_STANDIN"));
         Click(form, "comboPortName_DropDown");
         Assert.Equal(new[] { "COM3", "COM4", "COM9" }, ports.Items.Cast<string>());
+        Assert.Equal("9600", Get<ComboBox>(form, "comboBaudrate").Text);
     }
 
     [Fact]
@@ -203,6 +205,17 @@ public class UpgraderTests : IDisposable
         ChooseFile(Firmware(3 * 1024));
         Upgrade("Error, end file transfer!");
         Assert.False(File.Exists(In("received.bin")));
+        Upgrade("Run user's app......");
+        Assert.Equal(File.ReadAllBytes(In("fw.iap")), File.ReadAllBytes(In("received.bin")));
+    }
+
+    // A noise byte before the device's reply to a data block is dropped and the reply still counts.
+    [Fact]
+    public void NoiseBeforeAReplyIsSkipped()
+    {
+        StartDevice(noiseBlock: 1);
+        Open();
+        ChooseFile(Firmware(2048));
         Upgrade("Run user's app......");
         Assert.Equal(File.ReadAllBytes(In("fw.iap")), File.ReadAllBytes(In("received.bin")));
     }

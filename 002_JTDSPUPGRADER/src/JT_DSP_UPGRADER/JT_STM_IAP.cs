@@ -118,13 +118,15 @@ namespace JT_DSP_UPGRADER {
 
             comboPortName.SelectedIndex = comboPortName.Items.Count > 0 ? 0 : -1;
             #endregion
-			comboBaudrate.SelectedIndex = comboBaudrate.Items.IndexOf("115200");
+			if (comboBaudrate.SelectedIndex < 0)
+				comboBaudrate.SelectedIndex = comboBaudrate.Items.IndexOf("115200");
 
 			comm.NewLine = "\r\n";
 			comm.RtsEnable = true;
 			comm.DtrEnable = false;
 			// V1.1 加快接收速度
 			comm.ReceivedBytesThreshold = 1;
+			comm.DataReceived -= new SerialDataReceivedEventHandler(comm_DataReceived);
 			comm.DataReceived += new SerialDataReceivedEventHandler(comm_DataReceived);
 		}
 
@@ -441,6 +443,7 @@ namespace JT_DSP_UPGRADER {
 						} else {
 							spRcvBuf.Get(rBuff, 1);
 							total = total - 1;
+							Array.Copy(rBuff, 1, rBuff, 0, (int)total);
 						}
 					}
 				}
@@ -591,15 +594,18 @@ namespace JT_DSP_UPGRADER {
                     {
                         comm.Write(rBuff1, 0, 1);
                     }
-                    catch
+                    catch (Exception ex)
                     {
-                        System.Threading.Thread.Sleep(1000);
+                        Timer300ms.Enabled = false;
+                        MessageBox.Show(ex.Message);
                     }
                     
                 }
                 else
                 {
+                    Timer300ms.Enabled = false;
                     openCloseCOMM(true);
+                    Timer300ms.Enabled = comm.IsOpen;
 
                 }
             }

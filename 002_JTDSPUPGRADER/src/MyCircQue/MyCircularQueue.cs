@@ -119,10 +119,10 @@ namespace MyCircQue
         }
 
         //read N items from queue
-        //the return value means if there exist %nums% items, and the items will be store in %buf%
+        //the return value means if there exist %nums% items from %index% on, and the items will be store in %buf%
         public bool Read( ref T[] buf, UInt32 index, int nums)
         {
-            if (nums <= GetItemNumber())
+            if (index + nums <= GetItemNumber())
             {
                 for (int i = 0; i < nums; i++)
                 {
