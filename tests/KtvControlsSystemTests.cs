@@ -61,18 +61,7 @@ public class KtvControlsSystemTests : IDisposable
     {
         int seen = messages.Count;
         if (closer == null)
-        {
-            closer = new Timer { Interval = 20 };
-            closer.Tick += (s, e) =>
-            {
-                foreach (var d in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm" && x.Visible).ToList())
-                {
-                    messages.Add(Get<string>(d, "msgbox_text"));
-                    d.Close();
-                }
-            };
-            closer.Start();
-        }
+            closer = KtvLinkTests.AnswerMessageBoxes(messages.Add);
         return () => messages.Count > seen ? messages[seen] : null;
     }
 

@@ -110,6 +110,22 @@ public class KtvLinkTests : IDisposable
         Assert.True(done(), "device said:\n" + string.Join("\n", log.Lines));
     }
 
+    // Closes every message box as it shows, handing on its text, until the timer is disposed.
+    internal static System.Windows.Forms.Timer AnswerMessageBoxes(Action<string> said)
+    {
+        var closer = new System.Windows.Forms.Timer { Interval = 20 };
+        closer.Tick += (s, e) =>
+        {
+            foreach (var d in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm" && x.Visible).ToList())
+            {
+                said(Get<string>(d, "msgbox_text"));
+                d.Close();
+            }
+        };
+        closer.Start();
+        return closer;
+    }
+
     // Ticks a state machine by hand, as its timer would, for the waits that count ticks.
     static void Ticks(Form1 f, string tick, int n)
     {
@@ -235,12 +251,7 @@ public class KtvLinkTests : IDisposable
         PumpUntil(() => Serial(f) == "keepConnect");
         dsp.Silent = true;
         int boxes = 0;
-        var closer = new System.Windows.Forms.Timer { Interval = 20 };
-        closer.Tick += (s, e) =>
-        {
-            foreach (var d in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm" && x.Visible).ToList()) { boxes++; d.Close(); }
-        };
-        closer.Start();
+        var closer = AnswerMessageBoxes(_ => boxes++);
         var status = typeof(Form1).GetField("myStatus", Any);
         foreach (var state in new[] { "getSystemData", "getPasswordData", "getRealVol", "getModeData" })
         {
